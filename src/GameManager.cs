@@ -1,0 +1,4 @@
+public static class GameManager
+{
+	public static float GameSpeedMultiplier = 1;
+}
