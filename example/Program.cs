@@ -1,5 +1,4 @@
 // Does Unity's part for one level.
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
